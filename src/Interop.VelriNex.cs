@@ -654,9 +654,9 @@ namespace VelriNex
         /// <summary>
         /// Takes no arguments and returns nothing visible to managed code.
         /// </summary>
-        [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native)]
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Send();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5)]
         void ClearLinkedWindows();
     }
 
@@ -671,26 +671,43 @@ namespace VelriNex
         /// <summary>
         /// PreserveSig keeps the signature exactly as declared, with no HRESULT translation.
         /// </summary>
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(1)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
         void OnActivate();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(2), PreserveSig]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2), PreserveSig]
         void OnClick();
-        [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(3)]
+        [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
         void OnCreate();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), PreserveSig, DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig, DispId(5)]
         void OnDblClick();
-        [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(6)]
+        [PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(6)]
         void OnDestroy();
-        [DispId(7), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native)]
+        [DispId(7), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnDeactivate();
         /// <summary>
         /// The key travels by reference in both directions, matching the delegate and the sink
         /// method.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), PreserveSig, DispId(11)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), PreserveSig, DispId(11)]
         void OnKeyPress([In, Out] ref short Key);
-        [DispId(0x10), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native)]
+        [DispId(0x10), PreserveSig, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnPaint();
+    }
+
+    /// <summary>
+    /// The .NET events of the control's notifications. ComEventInterface names the event provider
+    /// that the runtime creates with the control to join these events to its connection point.
+    /// </summary>
+    [ComVisible(false), ComEventInterface(typeof(ICyleNiaGenericConnector2XEvents), typeof(ICyleNiaGenericConnector2XEvents_EventProvider))]
+    public interface ICyleNiaGenericConnector2XEvents_Event
+    {
+        event ICyleNiaGenericConnector2XEvents_OnActivateEventHandler OnActivate;
+        event ICyleNiaGenericConnector2XEvents_OnClickEventHandler OnClick;
+        event ICyleNiaGenericConnector2XEvents_OnCreateEventHandler OnCreate;
+        event ICyleNiaGenericConnector2XEvents_OnDblClickEventHandler OnDblClick;
+        event ICyleNiaGenericConnector2XEvents_OnDestroyEventHandler OnDestroy;
+        event ICyleNiaGenericConnector2XEvents_OnDeactivateEventHandler OnDeactivate;
+        event ICyleNiaGenericConnector2XEvents_OnKeyPressEventHandler OnKeyPress;
+        event ICyleNiaGenericConnector2XEvents_OnPaintEventHandler OnPaint;
     }
 
     /// <summary>
@@ -725,6 +742,15 @@ namespace VelriNex
     public delegate void ICyleNiaGenericConnector2XEvents_OnPaintEventHandler();
 
     /// <summary>
+    /// The coclass interface that callers create the control with; it has the methods and the
+    /// events, and the runtime creates CyleNiaGenericConnector2XClass for it.
+    /// </summary>
+    [ComImport, Guid("DE43F12A-013E-4924-92C2-FC4969B3C061"), CoClass(typeof(CyleNiaGenericConnector2XClass))]
+    public interface CyleNiaGenericConnector2X : ICyleNiaGenericConnector2X, ICyleNiaGenericConnector2XEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Coclass for the control, created through COM. ComSourceInterfaces names the events interface
     /// with a double-null terminator, and the runtime uses it to wire the events interface to the
     /// event provider.
@@ -736,10 +762,26 @@ namespace VelriNex
         /// Same DispId as on the interface, so a call through the class or through the interface
         /// reaches one method.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         public virtual extern void Send();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Native), DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5)]
         public virtual extern void ClearLinkedWindows();
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnActivateEventHandler OnActivate;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnClickEventHandler OnClick;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnCreateEventHandler OnCreate;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnDblClickEventHandler OnDblClick;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnDestroyEventHandler OnDestroy;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnDeactivateEventHandler OnDeactivate;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnKeyPressEventHandler OnKeyPress;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event ICyleNiaGenericConnector2XEvents_OnPaintEventHandler OnPaint;
     }
     /// <summary>
     /// The explicit values must match the numbers the control uses, since they cross the COM
