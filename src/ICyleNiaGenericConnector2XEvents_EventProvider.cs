@@ -7,11 +7,19 @@ namespace VelriNex
     internal sealed partial class ICyleNiaGenericConnector2XEvents_EventProvider
     {
         /// <summary>
+        /// Cleans up when the provider is collected without having been disposed.
+        /// </summary>
+        ~ICyleNiaGenericConnector2XEvents_EventProvider()
+        {
+            this.Cleanup();
+        }
+
+        /// <summary>
         /// Unadvises every sink still listed and releases the connection point. It runs while the
         /// control's wrapper is released, so an exception from Unadvise or the release is dropped
-        /// rather than thrown out of Dispose.
+        /// rather than thrown out of Dispose or the finalizer.
         /// </summary>
-        public void Finalize()
+        private void Cleanup()
         {
             Monitor.Enter(this);
             try

@@ -3,6 +3,7 @@ namespace VelriNex.Tests
     using System;
     using System.Collections.Generic;
     using System.Reflection;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using VelriNex.Stubs;
     using Xunit;
@@ -82,11 +83,21 @@ namespace VelriNex.Tests
             this.events.OnClick += () => runs++;
 
             ((IDisposable)this.events).Dispose();
+            AddHandlerOnProviderDroppedWithoutDispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             this.control.Fire(sink => sink.OnPaint());
             this.control.Fire(sink => sink.OnClick());
 
             Assert.Equal(0, this.control.AdvisedCount);
             Assert.Equal(0, runs);
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            void AddHandlerOnProviderDroppedWithoutDispose()
+            {
+                ICyleNiaGenericConnector2XEvents_Event dropped = (ICyleNiaGenericConnector2XEvents_Event)Activator.CreateInstance(this.events.GetType(), this.control);
+                dropped.OnClick += () => runs++;
+            }
         }
 
         [Fact]
