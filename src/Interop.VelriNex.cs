@@ -648,7 +648,7 @@ namespace VelriNex
     /// COM interface for the connector's methods. The DispIds must match the control's dispatch ids
     /// for each call to reach the right method.
     /// </summary>
-    [ComImport, Guid("DE43F12A-013E-4924-92C2-FC4969B3C061"), TypeLibType(0x1040)]
+    [ComImport, Guid("DE43F12A-013E-4924-92C2-FC4969B3C061"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface ICyleNiaGenericConnector2X
     {
         /// <summary>
@@ -665,7 +665,7 @@ namespace VelriNex
     /// it, and each DispId must equal the id the control fires, or that notification does not reach
     /// its handler.
     /// </summary>
-    [ComImport, Guid("1FAB04FA-1223-485E-AB94-E6AB69D729EA"), TypeLibType(0x1000), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, Guid("1FAB04FA-1223-485E-AB94-E6AB69D729EA"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface ICyleNiaGenericConnector2XEvents
     {
         /// <summary>
